@@ -163,6 +163,7 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
 			this.tbSearch.TextAlign = ((System.Windows.Forms.HorizontalAlignment)(resources.GetObject("tbSearch.TextAlign")));
 			this.tbSearch.Visible = ((bool)(resources.GetObject("tbSearch.Visible")));
 			this.tbSearch.WordWrap = ((bool)(resources.GetObject("tbSearch.WordWrap")));
+			this.tbSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tbSearch_KeyDown);
 			// 
 			// btSearch
 			// 
