@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
 using ComSystem.Drivers.RALDETRO_CPLS;
 
 namespace ComSystem.Drivers.RALDETRO_CPLS.Tests
@@ -18,6 +21,32 @@ namespace ComSystem.Drivers.RALDETRO_CPLS.Tests
 			ctlPanel.Group = strGroup;
 			ctlPanel.ControlInitialize(strGroup, usModel, strAddress);
 			return ctlPanel;
+		}
+
+		/// <summary>
+		/// The definition file of a series, where the build puts it beside the driver.
+		/// </summary>
+		public static string Sdf(string strName)
+		{
+			return Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SDF"), strName);
+		}
+
+		/// <summary>
+		/// The signal list as the Reference button opens it on the loaded panel, shown without
+		/// blocking.
+		/// </summary>
+		public static SignalName Reference(DeviceControl ctlPanel, string strSdf)
+		{
+			ctlPanel.strPath = Sdf(strSdf);
+			ctlPanel.strDeviceType = ctlPanel.ComboDeviceType.Text;
+			SignalName dlgSignals = new SignalName(ctlPanel);
+			dlgSignals.Show();
+			return dlgSignals;
+		}
+
+		public static void Click(Form frmForm, string strButton)
+		{
+			((Button) frmForm.Controls[strButton]).PerformClick();
 		}
 	}
 }
