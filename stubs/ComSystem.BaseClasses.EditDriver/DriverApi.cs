@@ -47,11 +47,11 @@ namespace ComSystem.BaseClasses.EditDriver
 			string strBit = null;
 			if (usModel == MODEL_DMC50)
 			{
-				if (strText.Length < 3 || !IsHex(strText.Substring(0, 3)))
+				string strType = (strText.Length < 3) ? "" : strText.Substring(0, 3).ToUpper();
+				if (!IsHex(strType))
 				{
 					return 1;
 				}
-				string strType = strText.Substring(0, 3).ToUpper();
 				iKey = (strType == "CF1") ? CF1_KEY : Convert.ToInt32(strType, 16) + SYSTEM_KEY;
 				strAddress = strText.Substring(3);
 			}
@@ -117,7 +117,7 @@ namespace ComSystem.BaseClasses.EditDriver
 			{
 				return 1;
 			}
-			int iKey = pItem[2] | (pItem[3] << 8);
+			int iKey = TypeKey(pItem);
 			uint uiAddress = BitConverter.ToUInt32(pItem, 4);
 			if (usModel == MODEL_DMC50)
 			{
@@ -144,7 +144,12 @@ namespace ComSystem.BaseClasses.EditDriver
 
 		public bool IsSystemDeviceItem(byte[] pItem)
 		{
-			return (pItem[2] | (pItem[3] << 8)) == SYSTEM_KEY;
+			return TypeKey(pItem) == SYSTEM_KEY;
+		}
+
+		private static int TypeKey(byte[] pItem)
+		{
+			return pItem[2] | (pItem[3] << 8);
 		}
 
 		private static bool IsHex(string strText)
