@@ -5,6 +5,22 @@ namespace ComSystem.Drivers.RALDETRO_CPLS.Tests
 {
 	public class DeviceControlTests
 	{
+		/// <summary>
+		/// A panel loaded with no stored address (so it shows the default), then the type chosen
+		/// (series 14) and the address typed.
+		/// </summary>
+		private static DeviceControl Typed(int iModel, string strGroup, string strType, string strTyped)
+		{
+			DeviceControl ctlPanel = Host.Device((ushort) iModel, strGroup, null);
+			ctlPanel.UpdateData(false);
+			if (strType != null)
+			{
+				ctlPanel.ComboDeviceType.Text = strType;
+			}
+			ctlPanel.EditAddress.Text = strTyped;
+			return ctlPanel;
+		}
+
 		[Fact]
 		public void LoadsChecksAndSavesAnAddress()
 		{
@@ -34,13 +50,7 @@ namespace ComSystem.Drivers.RALDETRO_CPLS.Tests
 		[InlineData(16, "guiworddevice", null, "12", "0012")]
 		public void SavesTheApisTextOfTheTypedAddress(int iModel, string strGroup, string strType, string strTyped, string strSaved)
 		{
-			DeviceControl ctlPanel = Host.Device((ushort) iModel, strGroup, null);
-			ctlPanel.UpdateData(false);
-			if (strType != null)
-			{
-				ctlPanel.ComboDeviceType.Text = strType;
-			}
-			ctlPanel.EditAddress.Text = strTyped;
+			DeviceControl ctlPanel = Typed(iModel, strGroup, strType, strTyped);
 			Assert.Equal(0u, ctlPanel.UpdateData(true));
 			Assert.Equal(strSaved, ctlPanel.m_api["dev,address"]);
 		}
@@ -51,14 +61,8 @@ namespace ComSystem.Drivers.RALDETRO_CPLS.Tests
 		[InlineData(5, "guiworddevice", null, "000000000000000000000000000000012")]
 		public void RejectedSaveLeavesTheStoredAddress(int iModel, string strGroup, string strType, string strTyped)
 		{
-			DeviceControl ctlPanel = Host.Device((ushort) iModel, strGroup, null);
-			ctlPanel.UpdateData(false);
+			DeviceControl ctlPanel = Typed(iModel, strGroup, strType, strTyped);
 			object objStored = ctlPanel.m_api["dev,address"];
-			if (strType != null)
-			{
-				ctlPanel.ComboDeviceType.Text = strType;
-			}
-			ctlPanel.EditAddress.Text = strTyped;
 			Assert.Equal(uint.MaxValue, ctlPanel.UpdateData(true));
 			Assert.Equal(objStored, ctlPanel.m_api["dev,address"]);
 			Assert.Equal(strTyped.Length, ctlPanel.EditAddress.SelectionLength);
