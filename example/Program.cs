@@ -68,7 +68,7 @@ namespace Example
 			m_frmHost.Controls.Add(bnCancel);
 			m_frmHost.AcceptButton = bnOk;
 			m_frmHost.CancelButton = bnCancel;
-			Application.Run(m_frmHost);
+			m_frmHost.ShowDialog();
 			return 0;
 		}
 
