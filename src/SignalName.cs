@@ -496,8 +496,8 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
 				}
 			}
 			// Flushes the last held line, which the loop only lists when the next line starts a
-			// new prefix.
-			if(controls1.BitFlag && !bIncludeInSameGroup)
+			// new prefix. An empty section holds none.
+			if(controls1.BitFlag && !bIncludeInSameGroup && v1 != null)
 				lbSignalName.Items.Add(v1);
             Reader.Close();
 			bInitialize = true;

@@ -123,6 +123,26 @@ namespace ComSystem.Drivers.RALDETRO_CPLS.Tests
 			}
 		}
 
+		[Fact]
+		public void BitModeOpensOnAnEmptySection()
+		{
+			DeviceControl ctlPanel = Host.Device(5, "guibitdevice", "00010.0");
+			ctlPanel.UpdateData(false);
+			string strSdf = Path.GetTempFileName();
+			File.WriteAllText(strSdf, "[SigData]\n[SigDataEnd]\n");
+			try
+			{
+				using (SignalName dlgSignals = Host.Reference(ctlPanel, strSdf))
+				{
+					Assert.Empty(Listed(dlgSignals));
+				}
+			}
+			finally
+			{
+				File.Delete(strSdf);
+			}
+		}
+
 		[Theory]
 		[InlineData("C01", "00A10", "00B", "064")]
 		[InlineData("201", "FFF10", "0AB", "1000")]
