@@ -164,6 +164,7 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
 			this.tbSearch.Visible = ((bool)(resources.GetObject("tbSearch.Visible")));
 			this.tbSearch.WordWrap = ((bool)(resources.GetObject("tbSearch.WordWrap")));
 			this.tbSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tbSearch_KeyDown);
+			this.tbSearch.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.tbSearch_PreviewKeyDown);
 			// 
 			// btSearch
 			// 
@@ -635,6 +636,14 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
 			{
 				btSearch_Click(sender,e);
 			}
+		}
+
+		private void tbSearch_PreviewKeyDown(object sender, System.Windows.Forms.PreviewKeyDownEventArgs e)
+		{
+			// Return in the search box is input, so it reaches tbSearch_KeyDown and not the
+			// dialog's accept button.
+			if(e.KeyCode == Keys.Return)
+				e.IsInputKey = true;
 		}
 		private void lb_DoubleClick(object sender, System.EventArgs e)
 		{

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using ComSystem.Drivers.RALDETRO_CPLS;
 
@@ -47,6 +48,20 @@ namespace ComSystem.Drivers.RALDETRO_CPLS.Tests
 		public static void Click(Form frmForm, string strButton)
 		{
 			((Button) frmForm.Controls[strButton]).PerformClick();
+		}
+
+		/// <summary>
+		/// A key pressed in a control, as the message loop hands it on: the form's dialog keys,
+		/// such as the accept button, come first, and the control gets the key only if they leave
+		/// it.
+		/// </summary>
+		public static void Press(Control ctlControl, Keys keyPressed)
+		{
+			Message msgKey = Message.Create(ctlControl.Handle, 0x100, (IntPtr) keyPressed, IntPtr.Zero);
+			if (ctlControl.PreProcessControlMessage(ref msgKey) != PreProcessControlState.MessageProcessed)
+			{
+				typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctlControl, new object[] {msgKey});
+			}
 		}
 	}
 }

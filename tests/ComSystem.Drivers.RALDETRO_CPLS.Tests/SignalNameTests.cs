@@ -107,7 +107,7 @@ namespace ComSystem.Drivers.RALDETRO_CPLS.Tests
 		}
 
 		[Fact]
-		public void SearchFindsTheNextItemAndWraps()
+		public void SearchFindsTheNextItemAndWrapsAlsoOnEnter()
 		{
 			DeviceControl ctlPanel = Host.Device(5, "guiworddevice", "00010");
 			ctlPanel.UpdateData(false);
@@ -118,8 +118,9 @@ namespace ComSystem.Drivers.RALDETRO_CPLS.Tests
 				Host.Click(dlgSignals, "btSearch");
 				Assert.Equal(2, lbSignals.SelectedIndex);
 				dlgSignals.Controls["tbSearch"].Text = "Signal";
-				Host.Click(dlgSignals, "btSearch");
+				Host.Press(dlgSignals.Controls["tbSearch"], Keys.Return);
 				Assert.Equal(0, lbSignals.SelectedIndex);
+				Assert.True(dlgSignals.Visible);
 			}
 		}
 
