@@ -437,6 +437,9 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
 			string v1=null;
 			string v2;
             bool bIncludeInSameGroup = false;
+			// The reader is closed in finally, also when a line of the file fails to parse.
+			try
+			{
 			do
 			{
 			}
@@ -500,7 +503,11 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
 			// new prefix. An empty section holds none.
 			if(controls1.BitFlag && !bIncludeInSameGroup && v1 != null)
 				lbSignalName.Items.Add(v1);
+			}
+			finally
+			{
             Reader.Close();
+			}
 			bInitialize = true;
 
             string strKeyWord;
