@@ -680,8 +680,8 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
 			do
 			{
 				// Searching resumes after the current selection and then wraps to the top, so
-				// earlier items are also examined.
-				for(int i=intStartSearchIndex+1;i<lbSignalName.Items.Count;i++)
+				// earlier items are also examined, each item once.
+				for(int i=intStartSearchIndex+1;i<lbSignalName.Items.Count && count<lbSignalName.Items.Count;i++)
 				{
 					count++;
 					strItem = lbSignalName.Items[i].ToString();
