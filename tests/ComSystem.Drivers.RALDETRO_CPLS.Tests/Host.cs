@@ -34,7 +34,7 @@ namespace ComSystem.Drivers.RALDETRO_CPLS.Tests
 
 		/// <summary>
 		/// The signal list as the Reference button opens it on the loaded panel, shown without
-		/// blocking.
+		/// blocking. strSdf names a file in SDF/, or is a full path.
 		/// </summary>
 		public static SignalName Reference(DeviceControl ctlPanel, string strSdf)
 		{
@@ -57,7 +57,8 @@ namespace ComSystem.Drivers.RALDETRO_CPLS.Tests
 		/// </summary>
 		public static void Press(Control ctlControl, Keys keyPressed)
 		{
-			Message msgKey = Message.Create(ctlControl.Handle, 0x100, (IntPtr) keyPressed, IntPtr.Zero);
+			const int WM_KEYDOWN = 0x100;
+			Message msgKey = Message.Create(ctlControl.Handle, WM_KEYDOWN, (IntPtr) keyPressed, IntPtr.Zero);
 			if (ctlControl.PreProcessControlMessage(ref msgKey) != PreProcessControlState.MessageProcessed)
 			{
 				typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctlControl, new object[] {msgKey});
