@@ -94,8 +94,7 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
                 // "dev,model" is converted to ushort and passed as the model index to every API
                 // call below. A null value converts to 0. A value outside 0..65535, or one that
                 // cannot be converted, throws and ends in the catch.
-                object obj2 = base.m_api["dev,model"];
-                ushort index = Convert.ToUInt16(obj2);
+                ushort usModel = Convert.ToUInt16(base.m_api["dev,model"]);
                 if (bSave)
                 {
                     string sAddr;
@@ -110,14 +109,14 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
                     {
                         if (this.Group == "guibitdevice")
                         {
-                            int length = this.EditAddress.Text.IndexOf('.');
-                            if (length != -1)
+                            int iDotPos = this.EditAddress.Text.IndexOf('.');
+                            if (iDotPos != -1)
                             {
                                 // This handles a series 14 bit address that contains a dot. The
                                 // part before the dot is padded to five digits, and the dot and
                                 // everything after it are kept. Type "021" with text "12.3" gives
                                 // "021" + "00012" + ".3" = "02100012.3".
-                                sAddr = this.ComboDeviceType.Text + this.EditAddress.Text.Substring(0, length).PadLeft(5, '0') + this.EditAddress.Text.Substring(length);
+                                sAddr = this.ComboDeviceType.Text + this.EditAddress.Text.Substring(0, iDotPos).PadLeft(5, '0') + this.EditAddress.Text.Substring(iDotPos);
                             }
                             else
                             {
@@ -151,7 +150,7 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
                     // receives the text DeviceItemToString produces rather than the padded input.
                     // Because && stops at the first false, a string longer than 32 characters
                     // never reaches either API call.
-                    if (((sAddr.Length <= 0x20) && (base.m_api.StringToDeviceItem(index, sAddr, ref devItem, bBit) == 0)) && (base.m_api.DeviceItemToString(index, devItem, ref sAddr, bBit) == 0))
+                    if (((sAddr.Length <= 0x20) && (base.m_api.StringToDeviceItem(usModel, sAddr, ref devItem, bBit) == 0)) && (base.m_api.DeviceItemToString(usModel, devItem, ref sAddr, bBit) == 0))
                     {
                         // The system group also requires IsSystemDeviceItem to accept the parsed
                         // item. The other groups accept any item that parsed and converted back.
@@ -171,23 +170,23 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
                 {
                     // The stored value is cast straight to string. A value of another type throws
                     // and is caught below, while null skips to the default address.
-                    string str = (string) base.m_api["dev,address"];
-                    bool flag2 = false;
+                    string sAddr = (string) base.m_api["dev,address"];
+                    bool bBit = false;
                     if (this.Group == "guibitdevice")
                     {
-                        flag2 = true;
+                        bBit = true;
                         this.BitFlag = true;
                     }
                     byte[] pDevBase = null;
-                    if ((str != null) && (base.m_api.StringToDeviceItem(index, str, ref pDevBase, flag2) == 0))
+                    if ((sAddr != null) && (base.m_api.StringToDeviceItem(usModel, sAddr, ref pDevBase, bBit) == 0))
                     {
                         // The stored address must satisfy the same system-group rule as a saved
                         // one, or the default replaces it.
                         if ((this.Group != "guidsystemdevice") || base.m_api.IsSystemDeviceItem(pDevBase))
                         {
-                            // Replaces str with the text DeviceItemToString produces from the item
+                            // Replaces sAddr with the text DeviceItemToString produces from the item
                             // before it is split or shown.
-                            base.m_api.DeviceItemToString(index, pDevBase, ref str, flag2);
+                            base.m_api.DeviceItemToString(usModel, pDevBase, ref sAddr, bBit);
                             ushort key = pDevBase[2];
                             // The device-type key is bytes 2 and 3 of the item, low byte first.
                             // With pDevBase[2] = 0xA1 and pDevBase[3] = 0x00 the key is 0x00A1,
@@ -200,28 +199,28 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
                             // as by value, so a boxed ushort would never match a boxed int of the
                             // same number. A missing key gives null, which sends the code on to
                             // the default-address step.
-                            string text = (string) base.m_Tbl[(int) key];
+                            string strTypeName = (string) base.m_Tbl[(int) key];
                             // A missing or empty name means the type is not one the combo offers.
                             // The stored address is then handled like one that failed to parse.
-                            if ((text != null) && !(text == ""))
+                            if ((strTypeName != null) && !(strTypeName == ""))
                             {
                                 // Setting Text to the text of an existing item also selects that
                                 // item. The save path needs this, because it rejects SelectedIndex
                                 // -1.
-                                this.ComboDeviceType.Text = text;
+                                this.ComboDeviceType.Text = strTypeName;
                                 if (this.usModelSeries == 14)
                                 {
                                     // On series 14 the address text begins with the type name, so
                                     // that many characters are cut off. For "02100012" with type
-                                    // "021" this leaves "00012". If str is shorter than the name,
+                                    // "021" this leaves "00012". If sAddr is shorter than the name,
                                     // Substring throws and the catch returns uint.MaxValue.
-                                    this.EditAddress.Text = str.Substring(text.Length);
+                                    this.EditAddress.Text = sAddr.Substring(strTypeName.Length);
                                 }
                                 else
                                 {
                                     // Other series show the whole string in the edit box. The
                                     // "..." type is not part of it.
-                                    this.EditAddress.Text = str;
+                                    this.EditAddress.Text = sAddr;
                                 }
                                 return 0;
                             }
@@ -230,28 +229,28 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
                     // The kind of default address follows the group: 0 for "guidsystemdevice", 1
                     // for "guibitdevice" and 2 otherwise. Because m_Tbl is empty for other groups,
                     // "otherwise" here always means "guiworddevice".
-                    byte num = 0;
+                    byte byKind = 0;
                     if (this.Group == "guidsystemdevice")
                     {
-                        num = 0;
+                        byKind = 0;
                     }
                     else if (this.Group == "guibitdevice")
                     {
-                        num = 1;
+                        byKind = 1;
                     }
                     else
                     {
-                        num = 2;
+                        byKind = 2;
                     }
-                    // flag2 goes to DeviceItemToString as well, so the default is written in bit
+                    // bBit goes to DeviceItemToString as well, so the default is written in bit
                     // form for the bit group.
-                    if ((base.m_api.GetDefaultAddress(index, num, ref pDevBase) == 0) && (base.m_api.DeviceItemToString(index, pDevBase, ref str, flag2) == 0))
+                    if ((base.m_api.GetDefaultAddress(usModel, byKind, ref pDevBase) == 0) && (base.m_api.DeviceItemToString(usModel, pDevBase, ref sAddr, bBit) == 0))
                     {
                         // The default is written to "dev,address", so a load can change the stored
                         // address. The load branch then runs again to fill the controls from that
                         // default. The second pass returns 0 only if the default passes the same
                         // parse, group and table checks as a stored address.
-                        base.m_api["dev,address"] = str;
+                        base.m_api["dev,address"] = sAddr;
                         return this.DoDataExchange(bSave);
                     }
                 }
@@ -465,12 +464,12 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
         /// </summary>
         private void bnReference_Click(object sender, EventArgs e)
         {
-            bool flag = true;
-            string text = this.ComboDeviceType.Text;
-            // A nonzero save result is only recorded in flag, and the click continues either way.
+            bool bSaved = true;
+            string strOldType = this.ComboDeviceType.Text;
+            // A nonzero save result is only recorded in bSaved, and the click continues either way.
             if (this.UpdateData(true) != 0)
             {
-                flag = false;
+                bSaved = false;
             }
             // If reading back fails, the edit box gets a zeroed address of the expected shape.
             // That is five digits, plus ".00" for series 14 bit addresses or ".0" for bit
@@ -500,9 +499,9 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
             // A failed save leaves "dev,address" unchanged, so the load step may set the combo to
             // the old stored type. On series 14, the type read at the top of this method is put
             // back so the dialog works with the user's choice.
-            if (!flag && (this.usModelSeries == 14))
+            if (!bSaved && (this.usModelSeries == 14))
             {
-                this.ComboDeviceType.Text = text;
+                this.ComboDeviceType.Text = strOldType;
             }
             // The file is tested again here because it can be removed after ControlInitialize
             // checked it.
@@ -1938,8 +1937,7 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
             }
             else if (this.usModelSeries == 14)
             {
-                string text1 = this.ComboDeviceType.Text;
-                switch (text1)
+                switch (this.ComboDeviceType.Text)
                 {
                     // "000" is in the combo, but choosing it disables the button.
                     case "000":
