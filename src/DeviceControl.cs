@@ -105,7 +105,7 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
                     {
                         return uint.MaxValue;
                     }
-                    if (this.usModelSeries == 14)
+                    if (this.usModelSeries == (int) Controller_Model.DMC50)
                     {
                         if (this.Group == "guibitdevice")
                         {
@@ -208,7 +208,7 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
                                 // item. The save path needs this, because it rejects SelectedIndex
                                 // -1.
                                 this.ComboDeviceType.Text = strTypeName;
-                                if (this.usModelSeries == 14)
+                                if (this.usModelSeries == (int) Controller_Model.DMC50)
                                 {
                                     // On series 14 the address text begins with the type name, so
                                     // that many characters are cut off. For "02100012" with type
@@ -268,132 +268,131 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
 
         /// <summary>
         /// Maps usModelSeries to the file name of that model's definition file and builds its full
-        /// path. Returns false, leaving strPath as "", for any series above 0x1B. The path is built
+        /// path. Returns false, leaving strPath as "", for any series above C1M (27). The path is built
         /// even when the file is absent, so callers test File.Exists themselves.
         /// </summary>
         private bool GetNameForSDF(out string strPath)
         {
             string path = "";
             strPath = "";
-            // These numbers follow the member order of Controller_Model: 0 is SDC10, 14 is DMC50
-            // and 0x1B (27) is C1M. Adding a model means adding it in both places with the same
-            // number.
-            if (this.usModelSeries == 4)
+            // A series number is the position of its member in Controller_Model: 0 is SDC10, 14
+            // is DMC50 and 27 is C1M.
+            if (this.usModelSeries == (int) Controller_Model.SDC3031)
             {
                 path = "SDC3031.sdf";
             }
-            else if (this.usModelSeries == 2)
+            else if (this.usModelSeries == (int) Controller_Model.SDC2021)
             {
                 path = "SDC2021.sdf";
             }
-            else if (this.usModelSeries == 6)
+            else if (this.usModelSeries == (int) Controller_Model.SDC40A)
             {
                 path = "SDC40A.sdf";
             }
-            else if (this.usModelSeries == 7)
+            else if (this.usModelSeries == (int) Controller_Model.SDC40B)
             {
                 path = "SDC40B.sdf";
             }
-            else if (this.usModelSeries == 8)
+            else if (this.usModelSeries == (int) Controller_Model.SDC40G)
             {
                 path = "SDC40G.sdf";
             }
-            else if (this.usModelSeries == 9)
+            else if (this.usModelSeries == (int) Controller_Model.DMC10)
             {
                 path = "DMC10.sdf";
             }
-            else if (this.usModelSeries == 0)
+            else if (this.usModelSeries == (int) Controller_Model.SDC10)
             {
                 path = "SDC10.sdf";
             }
-            else if (this.usModelSeries == 1)
+            else if (this.usModelSeries == (int) Controller_Model.SDC15)
             {
                 path = "SDC15.sdf";
             }
-            else if (this.usModelSeries == 3)
+            else if (this.usModelSeries == (int) Controller_Model.SDC2526)
             {
                 path = "SDC2526.sdf";
             }
-            else if (this.usModelSeries == 5)
+            else if (this.usModelSeries == (int) Controller_Model.SDC3536)
             {
                 path = "SDC3536.sdf";
             }
-            else if (this.usModelSeries == 10)
+            else if (this.usModelSeries == (int) Controller_Model.DCP31)
             {
                 path = "DCP31.sdf";
             }
-            else if (this.usModelSeries == 11)
+            else if (this.usModelSeries == (int) Controller_Model.DCP32)
             {
                 path = "DCP32.sdf";
             }
-            else if (this.usModelSeries == 12)
+            else if (this.usModelSeries == (int) Controller_Model.DCP551)
             {
                 path = "DCP551.sdf";
             }
-            else if (this.usModelSeries == 13)
+            else if (this.usModelSeries == (int) Controller_Model.DCP552)
             {
                 path = "DCP552.sdf";
             }
-            else if (this.usModelSeries == 14)
+            else if (this.usModelSeries == (int) Controller_Model.DMC50)
             {
                 path = "DMC50.sdf";
             }
-            else if (this.usModelSeries == 15)
+            else if (this.usModelSeries == (int) Controller_Model.CMC10B)
             {
                 path = "CMC10B.sdf";
             }
-            else if (this.usModelSeries == 0x10)
+            else if (this.usModelSeries == (int) Controller_Model.SDC4546)
             {
                 path = "SDC4546.sdf";
             }
-            else if (this.usModelSeries == 0x11)
+            else if (this.usModelSeries == (int) Controller_Model.AUR350C)
             {
                 path = "AUR350C.sdf";
             }
-            else if (this.usModelSeries == 0x12)
+            else if (this.usModelSeries == (int) Controller_Model.AUR450C)
             {
                 path = "AUR450C.sdf";
             }
-            else if (this.usModelSeries == 0x13)
+            else if (this.usModelSeries == (int) Controller_Model.CMSCMF015)
             {
                 path = "CMSCMF015.sdf";
             }
-            else if (this.usModelSeries == 20)
+            else if (this.usModelSeries == (int) Controller_Model.CMLCMF050)
             {
                 path = "CMLCMF050.sdf";
             }
-            else if (this.usModelSeries == 0x15)
+            else if (this.usModelSeries == (int) Controller_Model.CMQV)
             {
                 path = "CMQV.sdf";
             }
-            else if (this.usModelSeries == 0x16)
+            else if (this.usModelSeries == (int) Controller_Model.MPC)
             {
                 path = "MPC.sdf";
             }
-            else if (this.usModelSeries == 0x17)
+            else if (this.usModelSeries == (int) Controller_Model.MVF)
             {
                 path = "MVF.sdf";
             }
-            else if (this.usModelSeries == 0x18)
+            else if (this.usModelSeries == (int) Controller_Model.PBC)
             {
                 path = "PBC.sdf";
             }
-            else if (this.usModelSeries == 0x19)
+            else if (this.usModelSeries == (int) Controller_Model.RX)
             {
                 path = "RX.sdf";
             }
-            else if (this.usModelSeries == 0x1a)
+            else if (this.usModelSeries == (int) Controller_Model.BC_R)
             {
                 // The file name uses a hyphen where the enum member BC_R uses an underscore.
                 path = "BC-R.sdf";
             }
+            else if (this.usModelSeries == (int) Controller_Model.C1M)
+            {
+                path = "C1M.sdf";
+            }
             else
             {
-                if (this.usModelSeries != 0x1b)
-                {
-                    return false;
-                }
-                path = "C1M.sdf";
+                return false;
             }
             // The folder is that of the assembly defining the runtime type of this control, read
             // from its Location.
@@ -476,7 +475,7 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
             // addresses of other series.
             if (this.UpdateData(false) != 0)
             {
-                if (this.usModelSeries == 14)
+                if (this.usModelSeries == (int) Controller_Model.DMC50)
                 {
                     if (this.BitFlag)
                     {
@@ -499,7 +498,7 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
             // A failed save leaves "dev,address" unchanged, so the load step may set the combo to
             // the old stored type. On series 14, the type read at the top of this method is put
             // back so the dialog works with the user's choice.
-            if (!bSaved && (this.usModelSeries == 14))
+            if (!bSaved && (this.usModelSeries == (int) Controller_Model.DMC50))
             {
                 this.ComboDeviceType.Text = strOldType;
             }
@@ -530,7 +529,7 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
             this.usModelSeries = usModel;
             // Series 14 gets the full type list from SetDevice and a visible combo. Every other
             // series gets one hidden "..." entry under key 0x80, the key SetDevice gives "000".
-            if (this.usModelSeries == 14)
+            if (this.usModelSeries == (int) Controller_Model.DMC50)
             {
                 this.ComboDeviceType.Visible = true;
                 // A group that matches none of these cases adds no entries and leaves m_Tbl empty,
@@ -1935,7 +1934,7 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
             {
                 this.bnReference.Enabled = false;
             }
-            else if (this.usModelSeries == 14)
+            else if (this.usModelSeries == (int) Controller_Model.DMC50)
             {
                 switch (this.ComboDeviceType.Text)
                 {
@@ -2104,8 +2103,8 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
         }
 
         /// <summary>
-        /// Members take the values 0 to 27 in declaration order, matching the usModelSeries cases
-        /// in GetNameForSDF. Reordering them would break that match.
+        /// Members take the values 0 to 27 in declaration order and are compared with
+        /// usModelSeries, so reordering them changes which series each name means.
         /// </summary>
         private enum Controller_Model
         {
