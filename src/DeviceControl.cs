@@ -144,13 +144,13 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
                         this.BitFlag = true;
                     }
                     byte[] devItem = null;
-                    // There are three checks, in this order: at most 0x20 (32) characters, parsed
+                    // There are three checks, in this order: at most 32 characters, parsed
                     // into an item by StringToDeviceItem, then turned back into text by
                     // DeviceItemToString. The last call overwrites sAddr, so "dev,address"
                     // receives the text DeviceItemToString produces rather than the padded input.
                     // Because && stops at the first false, a string longer than 32 characters
                     // never reaches either API call.
-                    if (((sAddr.Length <= 0x20) && (base.m_api.StringToDeviceItem(usModel, sAddr, ref devItem, bBit) == 0)) && (base.m_api.DeviceItemToString(usModel, devItem, ref sAddr, bBit) == 0))
+                    if (((sAddr.Length <= 32) && (base.m_api.StringToDeviceItem(usModel, sAddr, ref devItem, bBit) == 0)) && (base.m_api.DeviceItemToString(usModel, devItem, ref sAddr, bBit) == 0))
                     {
                         // The system group also requires IsSystemDeviceItem to accept the parsed
                         // item. The other groups accept any item that parsed and converted back.
@@ -193,7 +193,7 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
                             // which SetDevice names "021". With 0x81 and 0x08 it is 0x0881, named
                             // "801". An item shorter than four bytes makes the index throw, and
                             // the catch below turns that into uint.MaxValue.
-                            key = (ushort) (key | ((ushort) (pDevBase[3] << 8)));
+                            key = (ushort) (key | (pDevBase[3] << 8));
                             // The key is cast to int because SetDevice and ControlInitialize fill
                             // m_Tbl with int keys. A Hashtable compares boxed keys by type as well
                             // as by value, so a boxed ushort would never match a boxed int of the
@@ -202,7 +202,7 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
                             string strTypeName = (string) base.m_Tbl[(int) key];
                             // A missing or empty name means the type is not one the combo offers.
                             // The stored address is then handled like one that failed to parse.
-                            if ((strTypeName != null) && !(strTypeName == ""))
+                            if ((strTypeName != null) && (strTypeName != ""))
                             {
                                 // Setting Text to the text of an existing item also selects that
                                 // item. The save path needs this, because it rejects SelectedIndex
@@ -612,7 +612,7 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
             this.ComboDeviceType.Items.Add("001");
             base.m_Tbl[0x81] = "001";
             this.ComboDeviceType.Items.Add("002");
-            base.m_Tbl[130] = "002";
+            base.m_Tbl[0x82] = "002";
             this.ComboDeviceType.Items.Add("021");
             base.m_Tbl[0xa1] = "021";
             this.ComboDeviceType.Items.Add("022");
@@ -658,11 +658,11 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
             this.ComboDeviceType.Items.Add("0E7");
             base.m_Tbl[0x167] = "0E7";
             this.ComboDeviceType.Items.Add("0E8");
-            base.m_Tbl[360] = "0E8";
+            base.m_Tbl[0x168] = "0E8";
             this.ComboDeviceType.Items.Add("0F1");
             base.m_Tbl[0x171] = "0F1";
             this.ComboDeviceType.Items.Add("0F2");
-            base.m_Tbl[370] = "0F2";
+            base.m_Tbl[0x172] = "0F2";
             this.ComboDeviceType.Items.Add("0F3");
             base.m_Tbl[0x173] = "0F3";
             this.ComboDeviceType.Items.Add("103");
