@@ -736,26 +736,25 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
 
 		private void ReferenceSizeChange(object sender, System.EventArgs e)
 		{
-			Point ptRef = this.Location;
             Point ptChldrOld = tbSearch.Location;
-			// ptRef cancels out, so each control moves down by the change in form height.
-			// Right-side buttons also move by the change in width.
-			Point ptChldrNew = new Point(ptRef.X + ptChldrOld.X - ptRef.X , ptRef.Y + ptChldrOld.Y - ptRef.Y + this.Height - iWindowHeight);
+			// Each control moves down by the change in form height. Right-side buttons also move
+			// by the change in width.
+			Point ptChldrNew = new Point(ptChldrOld.X, ptChldrOld.Y + this.Height - iWindowHeight);
 			tbSearch.Location = ptChldrNew;
             ptChldrOld = comboBox1.Location;
-            ptChldrNew = new Point(ptRef.X + ptChldrOld.X - ptRef.X, ptRef.Y + ptChldrOld.Y - ptRef.Y + this.Height - iWindowHeight);
+            ptChldrNew = new Point(ptChldrOld.X, ptChldrOld.Y + this.Height - iWindowHeight);
             comboBox1.Location = ptChldrNew;
             ptChldrOld = lb_GroupID.Location;
-            ptChldrNew = new Point(ptRef.X + ptChldrOld.X - ptRef.X, ptRef.Y + ptChldrOld.Y - ptRef.Y + this.Height - iWindowHeight);
+            ptChldrNew = new Point(ptChldrOld.X, ptChldrOld.Y + this.Height - iWindowHeight);
             lb_GroupID.Location = ptChldrNew;
             ptChldrOld = btSelect.Location;
-            ptChldrNew = new Point(ptRef.X + ptChldrOld.X - ptRef.X, ptRef.Y + ptChldrOld.Y - ptRef.Y + this.Height - iWindowHeight);
+            ptChldrNew = new Point(ptChldrOld.X, ptChldrOld.Y + this.Height - iWindowHeight);
             btSelect.Location = ptChldrNew;
             ptChldrOld = btSearch.Location;
-            ptChldrNew = new Point(ptRef.X + ptChldrOld.X - ptRef.X + this.Width - iWindowWidth, ptRef.Y + ptChldrOld.Y - ptRef.Y + this.Height - iWindowHeight);
+            ptChldrNew = new Point(ptChldrOld.X + this.Width - iWindowWidth, ptChldrOld.Y + this.Height - iWindowHeight);
             btSearch.Location = ptChldrNew;
             ptChldrOld = btCancle.Location;
-            ptChldrNew = new Point(ptRef.X + ptChldrOld.X - ptRef.X + this.Width - iWindowWidth, ptRef.Y + ptChldrOld.Y - ptRef.Y + this.Height - iWindowHeight);
+            ptChldrNew = new Point(ptChldrOld.X + this.Width - iWindowWidth, ptChldrOld.Y + this.Height - iWindowHeight);
             btCancle.Location = ptChldrNew;
             lbSignalName.Width = lbSignalName.Width + this.Width - iWindowWidth;
             lbSignalName.Height = lbSignalName.Height + this.Height - iWindowHeight;
