@@ -47,10 +47,10 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
 		}
 
 		int intPattern;
-		string oldstrAddress;
+		string strOldAddress;
 		string strOldGroupID;
 		public System.Resources.ResourceManager m_resxString;
-        DeviceControl controls1 = new DeviceControl();
+        DeviceControl ctlDevice = new DeviceControl();
         System.Windows.Forms.ListBox lbSignalName;
         System.Windows.Forms.TextBox tbSearch;
         System.Windows.Forms.Button btSearch;
@@ -75,9 +75,9 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
-			controls1 = ctr;
+			ctlDevice = ctr;
 			// This is captured before the list selection overwrites it, so Cancel can restore it.
-			oldstrAddress = controls1.EditAddress.Text;
+			strOldAddress = ctlDevice.EditAddress.Text;
             m_resxString = new ResourceManager("ComSystem.Drivers.RALDETRO_CPLS.String",System.Reflection.Assembly.GetExecutingAssembly());
 			ControlInitialize();
 		}
@@ -338,15 +338,15 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
             iFixedDistance = ptbtnSelect.Y - ptSignalName.Y - lbSignalName.Height;
             // If the file is missing, the list stays empty and the group controls keep their
             // designer visibility.
-            if (!File.Exists(controls1.strPath))
+            if (!File.Exists(ctlDevice.strPath))
                 return;
             comboBox1.Visible = false;
             lb_GroupID.Visible = false;
-			if(controls1.usModelSeries == (int)Controller_Model.DMC50)
+			if(ctlDevice.usModelSeries == (int)Controller_Model.DMC50)
 			{
                 int iParaID;
                 int intMaxGroupID=0;
-                strDeviceType = controls1.ComboDeviceType.Text;
+                strDeviceType = ctlDevice.ComboDeviceType.Text;
 				// The device type text is parsed as hex, so non-hex text throws here.
 				iParaID = Convert.ToInt32(strDeviceType, 16);
 				intPattern = getPattern(iParaID);
@@ -368,9 +368,9 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
 						comboBox1.Items.Add(iParaID.ToString("X3"));
                     // The group is the first three characters of the current address. A value
                     // outside 1..max falls back to "001".
-                    if (controls1.EditAddress.Text.Length >= 3)
+                    if (ctlDevice.EditAddress.Text.Length >= 3)
                     {
-                        strGroupID = controls1.EditAddress.Text.Substring(0, 3);
+                        strGroupID = ctlDevice.EditAddress.Text.Substring(0, 3);
                     }
                     else
                     {
@@ -399,11 +399,11 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
 			// The number of leading characters that identify one signal address per model. These
 			// widths match the ones cut in lb_SelectedIndexChange.
 			usLength = 5;
-            if (controls1.usModelSeries == (int)Controller_Model.DMC50)
+            if (ctlDevice.usModelSeries == (int)Controller_Model.DMC50)
 			{
 				usLength = 8;
-				strBegin="["+controls1.ComboDeviceType.Text+"-SigData]";
-				strEnd="["+controls1.ComboDeviceType.Text+"-SigDataEnd]";
+				strBegin="["+ctlDevice.ComboDeviceType.Text+"-SigData]";
+				strEnd="["+ctlDevice.ComboDeviceType.Text+"-SigDataEnd]";
 				if(intPattern != 0)
 				{
 					if(comboBox1.Text.Length!=0)
@@ -419,7 +419,7 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
 				else
 					strNo=null;
 			}
-			else if(controls1.usModelSeries == (int)Controller_Model.SDC4546)
+			else if(ctlDevice.usModelSeries == (int)Controller_Model.SDC4546)
 			{
 				usLength = 4;
 			}
@@ -429,7 +429,7 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
 			}
 			lbSignalName.Items.Clear();
 			StreamReader Reader;
-			Reader = File.OpenText(controls1.strPath);
+			Reader = File.OpenText(ctlDevice.strPath);
 			string readLine;
 			int readLen;
 			int i=0;
@@ -465,7 +465,7 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
 				}
 				else
 					v2 = readLine;
-				if(!controls1.BitFlag)
+				if(!ctlDevice.BitFlag)
 				{
 					// Without bit mode, only the first line of each run sharing a usLength prefix
 					// is listed.
@@ -501,7 +501,7 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
 			}
 			// Flushes the last held line, which the loop only lists when the next line starts a
 			// new prefix. An empty section holds none.
-			if(controls1.BitFlag && !bIncludeInSameGroup && v1 != null)
+			if(ctlDevice.BitFlag && !bIncludeInSameGroup && v1 != null)
 				lbSignalName.Items.Add(v1);
 			}
 			finally
@@ -512,10 +512,10 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
 
             string strKeyWord;
 			// List entries for DMC50 start with the device type, so the key must too.
-			if(controls1.usModelSeries == (int)Controller_Model.DMC50)
-				strKeyWord =  controls1.ComboDeviceType.Text+controls1.EditAddress.Text;
+			if(ctlDevice.usModelSeries == (int)Controller_Model.DMC50)
+				strKeyWord =  ctlDevice.ComboDeviceType.Text+ctlDevice.EditAddress.Text;
 			else
-				strKeyWord = controls1.EditAddress.Text;
+				strKeyWord = ctlDevice.EditAddress.Text;
 			strKeyWord = strKeyWord.ToUpper();
 			if(!SearchIdentifer(strKeyWord,true))
 				if(lbSignalName.Items.Count > 0)
@@ -528,9 +528,9 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
 				return;
 			string strString = lbSignalName.SelectedItem.ToString();
 			string strAttrib;
-            if(controls1.usModelSeries == (int)Controller_Model.DMC50)
+            if(ctlDevice.usModelSeries == (int)Controller_Model.DMC50)
 			{
-				if(controls1.BitFlag)
+				if(ctlDevice.BitFlag)
 				{
 					// A DMC50 bit address is the 8-character prefix plus "." and two digits. For
 					// example, "C0100010.02" is kept whole, while a line with no dot gets ".00".
@@ -549,9 +549,9 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
 						strAttrib = "00000000";
 				}
 			}
-			else if(controls1.usModelSeries == (int)Controller_Model.SDC4546)
+			else if(ctlDevice.usModelSeries == (int)Controller_Model.SDC4546)
 			{
-				if(controls1.BitFlag)
+				if(ctlDevice.BitFlag)
 				{
 					if(strString.Length >= 6 && strString.Substring(4,1) == ".")
 						strAttrib = strString.Substring(0, 6);
@@ -570,7 +570,7 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
 			}
 			else
 			{
-				if(controls1.BitFlag)
+				if(ctlDevice.BitFlag)
 				{
 					if(strString.Length >= 7 && strString.Substring(5,1) == ".")
 						strAttrib = strString.Substring(0, 7);
@@ -589,17 +589,17 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
 				
 			}
 
-            if (controls1.usModelSeries == (int)Controller_Model.DMC50)
+            if (ctlDevice.usModelSeries == (int)Controller_Model.DMC50)
 			{
 				// The first 3 characters go to the device type and the rest to the address. For
 				// example, "C0100010" gives type "C01" and address "00010".
-				controls1.EditAddress.Text = strAttrib.Substring(3);
-				controls1.ComboDeviceType.Text = strAttrib.Substring(0, 3);
+				ctlDevice.EditAddress.Text = strAttrib.Substring(3);
+				ctlDevice.ComboDeviceType.Text = strAttrib.Substring(0, 3);
 			}
 			else
-				controls1.EditAddress.Text = strAttrib;
-            controls1.Invalidate();
-            controls1.Update();
+				ctlDevice.EditAddress.Text = strAttrib;
+            ctlDevice.Invalidate();
+            ctlDevice.Update();
 		}
 
 		private void btSelect_Click(object sender,System.EventArgs e)
@@ -631,9 +631,9 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
 
 		private void btCancle_Click(object sender,System.EventArgs e)
 		{
-			controls1.EditAddress.Text = oldstrAddress;
-			controls1.Invalidate();
-			controls1.Update();
+			ctlDevice.EditAddress.Text = strOldAddress;
+			ctlDevice.Invalidate();
+			ctlDevice.Update();
 			Close();
 		}
 
@@ -698,7 +698,7 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
 					}
 					// When nothing contains the key, a single item sharing its usLength prefix is
 					// accepted as the match.
-					if(controls1.BitFlag && strKeyWord.Length >= usLength && strItem.Length >= usLength && strKeyWord.Substring(0,usLength) == strItem.Substring(0,usLength))
+					if(ctlDevice.BitFlag && strKeyWord.Length >= usLength && strItem.Length >= usLength && strKeyWord.Substring(0,usLength) == strItem.Substring(0,usLength))
 					{
 						intFindIndex = i;
 						intFindCount++;
@@ -797,7 +797,7 @@ namespace ComSystem.Drivers.RALDETRO_CPLS
             }
             // Only a group within range reloads the list.
             strOldGroupID = comboBox1.Text;
-			if(!File.Exists(controls1.strPath))
+			if(!File.Exists(ctlDevice.strPath))
 				return;
 			setlbSignalName();
 		}
